@@ -87,12 +87,14 @@ namespace OOPModelOpgave2
         public void indsaet(long dato, double beloeb )
         {
             Transaktion tt = new Transaktion(dato, "Indsat", beloeb);
+            if (antalTransaktioner == t.Length) Array.Resize(ref t, t.Length * 2);
             t[antalTransaktioner++] = tt;
         }
 
         public void haev(long dato, double beloeb)
         {
             Transaktion tt = new Transaktion(dato, "Hævet", beloeb*-1);
+            if (antalTransaktioner == t.Length) Array.Resize(ref t, t.Length * 2);
             t[antalTransaktioner++] = tt;
         }
 

@@ -37,6 +37,9 @@ namespace OOPModelOpgave2
             Assert.Equal(95.75, k.getSaldo());
             k.haev(20081005, 200);
             Assert.Equal(-104.25, k.getSaldo());
+            for (int i = 0; i < 100; i++) k.indsaet(20081006, 2);
+            for (int i = 0; i < 100; i++) k.haev(20081007, 1);
+            Assert.Equal(-4.25, k.getSaldo());
         }
 
         [Fact]
