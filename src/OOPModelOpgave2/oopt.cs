@@ -46,7 +46,7 @@ namespace OOPModelOpgave2
         private double primoSaldo;
         private long dato;
         private int antalTransaktioner;
-        private Transaktion[] t = new Transaktion[100];
+        private Transaktion[] transaktioner = new Transaktion[100];
 
 
         // default konstruktør
@@ -87,15 +87,15 @@ namespace OOPModelOpgave2
         public void indsaet(long dato, double beloeb )
         {
             Transaktion tt = new Transaktion(dato, "Indsat", beloeb);
-            if (antalTransaktioner == t.Length) Array.Resize(ref t, t.Length * 2);
-            t[antalTransaktioner++] = tt;
+            if (antalTransaktioner == transaktioner.Length) Array.Resize(ref transaktioner, transaktioner.Length * 2);
+            transaktioner[antalTransaktioner++] = tt;
         }
 
         public void haev(long dato, double beloeb)
         {
             Transaktion tt = new Transaktion(dato, "Hævet", beloeb*-1);
-            if (antalTransaktioner == t.Length) Array.Resize(ref t, t.Length * 2);
-            t[antalTransaktioner++] = tt;
+            if (antalTransaktioner == transaktioner.Length) Array.Resize(ref transaktioner, transaktioner.Length * 2);
+            transaktioner[antalTransaktioner++] = tt;
         }
 
        
@@ -105,7 +105,7 @@ namespace OOPModelOpgave2
             double sum = primoSaldo;
             for (int i = 0; i < antalTransaktioner; i++)
             {
-                sum = sum + t[i].getBeloeb();
+                sum = sum + transaktioner[i].getBeloeb();
             }
             return sum;
         }
