@@ -86,16 +86,14 @@ namespace OOPModelOpgave2
 
         public void indsaet(long dato, double beloeb )
         {
-            Transaktion tt = new Transaktion(dato, "Indsat", beloeb);
             if (antalTransaktioner == transaktioner.Length) Array.Resize(ref transaktioner, transaktioner.Length * 2);
-            transaktioner[antalTransaktioner++] = tt;
+            transaktioner[antalTransaktioner++] = new Transaktion(dato, "Indsat", beloeb);
         }
 
         public void haev(long dato, double beloeb)
         {
-            Transaktion tt = new Transaktion(dato, "Hævet", beloeb*-1);
             if (antalTransaktioner == transaktioner.Length) Array.Resize(ref transaktioner, transaktioner.Length * 2);
-            transaktioner[antalTransaktioner++] = tt;
+            transaktioner[antalTransaktioner++] = new Transaktion(dato, "Hævet", beloeb*-1);
         }
 
        
