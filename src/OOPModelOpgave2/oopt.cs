@@ -64,7 +64,7 @@ namespace OOPModelOpgave2
             this.antalTransaktioner = 0;
         }
 
-        // metoder til at enescenge variable
+        // metoder til at sætte og hente variable
         public void setKontonr(int kontonr)
         {
             this.kontonr = kontonr;
